@@ -28,6 +28,9 @@ public class CheckWinner : MonoBehaviour {
 		}
 	private void OrdinaRisultati(){
 		if (!gm.giocofermo) {
+			foreach (playerbriscola p in tutti) {
+				p.Contapunti ();
+			}
 			if (gm.numplayer == 2) {
 				// The swap happens only on a strictly lower score, so a tie leaves Player order
 				// unchanged.
@@ -106,11 +109,9 @@ public class CheckWinner : MonoBehaviour {
 		 
 			gm.gameinit = false;
 
-		// The count goes up before the check below, so prizes and wins or losses are applied only
-		// when it reaches exactly 1.
+		// Prizes and wins or losses are applied at the end of every match.
 		gm.myplayer.GetComponent<playerbriscola>().numeropartite++;
 		
-			if (gm.myplayer.GetComponent<playerbriscola>().numeropartite == 1) {
 				if (gm.numplayer == 2) {
 					if (tutti[0].name == gm.myplayer.name) {
 						gm.myplayer.GetComponent<playerbriscola>().vinte++;
@@ -156,7 +157,6 @@ public class CheckWinner : MonoBehaviour {
 					// gm.countmatch.
 					gm.multimatch[(int.Parse(temp2)-1),gm.countmatch] = 1;
 				}
-			}
 
 
 
@@ -323,6 +323,12 @@ public class creacarte : MonoBehaviour {
 		}
 		for (int h = 0; h< this.buttonstats.Length; h++) {
 			buttonstats[h].GetComponent<buttonStatistiche>().gm = gmt;
+		}
+		for (int c = 0; c< this.checkwin.Length; c++) {
+			checkwin[c].GetComponent<CheckWinner>().gm = gmt;
+		}
+		for (int d = 0; d< this.drawpanels.Length; d++) {
+			drawpanels[d].GetComponent<drawpanel2d>().gm = gmt;
 		}
 	}
 }
@@ -559,8 +565,9 @@ public class gamefermo : MonoBehaviour {
 		}
 	
 	void Update () {
-		// While this object is enabled, it clears gameinit and hides both result panels every
-		// frame.
+		// While this object is enabled, it clears gameinit of the live deck and hides both result
+		// panels every frame.
+		gm = rte.manager.GetComponent<gestionemazzocartebriscola>();
 		gm.gameinit = false;
 
 		pp2.SetActive(false);

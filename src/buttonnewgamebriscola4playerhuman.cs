@@ -3,6 +3,7 @@ using UnityEngine;
 public class buttonnewgamebriscola4playerhuman : MonoBehaviour
 {
     public gestionemazzocartebriscola manager;
+    public RTM_Game_Example rte;
     public GameObject gestpartita;
     public GameObject piano;
     public GameObject panel1p;
@@ -23,6 +24,7 @@ public class buttonnewgamebriscola4playerhuman : MonoBehaviour
 
     public void OnClick()
     {
+        manager = rte.manager.GetComponent<gestionemazzocartebriscola>();
         // This needs exactly 40 initialized cards.
         if (manager.inizializzate == 40)
         {

@@ -578,10 +578,10 @@ public class gestionemazzocartebriscola : MonoBehaviour
 		presedap3 = new GameObject[40];
 		presedap4 = new GameObject[40];
 
-		// After a stop the table arrays shrink to eight slots, while Start made ten; findTarget
-		// reads up to index 9 and will fail on an eight-slot bucket.
-		bucket = new GameObject[8];
-		tempbucet = new GameObject[8];
+		// After a stop the table arrays go back to ten slots, as in Start; findTarget reads up to
+		// index 9.
+		bucket = new GameObject[10];
+		tempbucet = new GameObject[10];
 		possedutep1 = 0;
 		possedutep2 = 0;
 		possedutep3 = 0;
@@ -617,8 +617,8 @@ public class gestionemazzocartebriscola : MonoBehaviour
 		presedap3 = new GameObject[40];
 		presedap4 = new GameObject[40];
 
-		bucket = new GameObject[8];
-		tempbucet = new GameObject[8];
+		bucket = new GameObject[10];
+		tempbucet = new GameObject[10];
 		possedutep1 = 0;
 		possedutep2 = 0;
 		possedutep3 = 0;

@@ -160,11 +160,10 @@ public class robot : MonoBehaviour {
                     }
                     else 
                     {
-                        // Random.Range with int arguments excludes the maximum, so only slot 0 or
-                        // 1 is ever chosen and slot 2 is never picked here. If the chosen slot is
-                        // null, the throw block below is skipped for this frame and the choice
-                        // repeats next frame.
-                        cartadalanciare = Random.Range(0, 2);
+                        // Random.Range with int arguments excludes the maximum, so any of the three
+                        // slots can be chosen. If the chosen slot is null, the throw block below is
+                        // skipped for this frame and the choice repeats next frame.
+                        cartadalanciare = Random.Range(0, 3);
                     }
                 }
                 
@@ -305,7 +304,7 @@ public class robot : MonoBehaviour {
                     }
                     else 
                     {
-                        cartadalanciare = Random.Range(0, 2);
+                        cartadalanciare = Random.Range(0, 3);
                     }
                 }
                 
@@ -440,7 +439,7 @@ public class robot : MonoBehaviour {
                     }
                     else 
                     {
-                        cartadalanciare = Random.Range(0, 2);
+                        cartadalanciare = Random.Range(0, 3);
                     }
                 }
                 
@@ -497,9 +496,7 @@ public class robot : MonoBehaviour {
             if(mazzocarte.cartep2[0] != null) 
             {
                 while(x > 0) {
-                    // Each pass overwrites the flag, so only the last window tested decides it,
-                    // and that window is k = 0, x = 1. For example, with a hand 5 and table [2,3],
-                    // the last test is 5 == 2, which gives false.
+                    // The flag is set when any window matches; Update clears it before the call.
                     for(int k = 0; x - k > 0; k++) 
                     {
                         sommavalore = 0;
@@ -512,10 +509,6 @@ public class robot : MonoBehaviour {
                         if(mazzocarte.bucket[k] != null && mazzocarte.cartep2[0].GetComponent<carta>().valore == mazzocarte.bucket[k].GetComponent<carta>().valore + sommavalore) 
                         {
                             primacartaprende = true;
-                        }
-                        else 
-                        {
-                            primacartaprende = false;
                         }
                     }
                     x--;
@@ -547,10 +540,6 @@ public class robot : MonoBehaviour {
                         {
                             secondacartaprende = true;
                         }
-                        else 
-                        {
-                            secondacartaprende = false;
-                        }
                     }
                     x--;
                 }
@@ -579,10 +568,6 @@ public class robot : MonoBehaviour {
                         {
                             terzacartaprende = true;
                         }
-                        else 
-                        {
-                            terzacartaprende = false;
-                        }
                     }
                     x--;
                 }
@@ -604,10 +589,6 @@ public class robot : MonoBehaviour {
                         if(mazzocarte.bucket[k] != null && mazzocarte.cartep3[0].GetComponent<carta>().valore == mazzocarte.bucket[k].GetComponent<carta>().valore + sommavalore)
                         {
                             primacartaprende = true;
-                        }
-                        else 
-                        {
-                            primacartaprende = false;
                         }
                     }
                     x--;
@@ -637,10 +618,6 @@ public class robot : MonoBehaviour {
                         {
                             secondacartaprende = true;
                         }
-                        else 
-                        {
-                            secondacartaprende = false;
-                        }
                     }
                     x--;
                 }
@@ -669,10 +646,6 @@ public class robot : MonoBehaviour {
                         {
                             terzacartaprende = true;
                         }
-                        else 
-                        {
-                            terzacartaprende = false;
-                        }
                     }
                     x--;
                 }
@@ -694,10 +667,6 @@ public class robot : MonoBehaviour {
                         if(mazzocarte.bucket[k] != null && mazzocarte.cartep4[0].GetComponent<carta>().valore == mazzocarte.bucket[k].GetComponent<carta>().valore + sommavalore) 
                         {
                             primacartaprende = true;
-                        }
-                        else 
-                        {
-                            primacartaprende = false;
                         }
                     }
                     x--;
@@ -727,10 +696,6 @@ public class robot : MonoBehaviour {
                         {
                             secondacartaprende = true;
                         }
-                        else 
-                        {
-                            secondacartaprende = false;
-                        }
                     }
                     x--;
                 }
@@ -758,10 +723,6 @@ public class robot : MonoBehaviour {
                         if(mazzocarte.bucket[k] != null && mazzocarte.cartep4[2].GetComponent<carta>().valore == mazzocarte.bucket[k].GetComponent<carta>().valore + sommavalore) 
                         {
                             terzacartaprende = true;
-                        }
-                        else 
-                        {
-                            terzacartaprende = false;
                         }
                     }
                     x--;

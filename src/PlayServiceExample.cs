@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayServiceExample : MonoBehaviour
+{
+    public gestionemazzocartebriscola gm;
+}

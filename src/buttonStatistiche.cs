@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class buttonStatistiche : MonoBehaviour
+{
+    public gestionemazzocartebriscola gm;
+}

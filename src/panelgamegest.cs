@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class panelgamegest : MonoBehaviour
+{
+    public gestionemazzocartebriscola gm;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class turntimerspeed : MonoBehaviour
+{
+    public bool timerActive;
+}
