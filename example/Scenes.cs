@@ -234,12 +234,12 @@ public static class Scenes
         GameObject result4 = Obj("panelresult4p", null, 0, 0, false);
         CheckWinner cw = result4.AddComponent<CheckWinner>();
         cw.tutti = (playerbriscola[])players.Clone();
-        cw.risultati2p = new GameObject[0];
         cw.risultati4p = new GameObject[4];
         for (int i = 0; i < 4; i++)
         {
             cw.risultati4p[i] = Label("risultato" + (i + 1), result4, -1, "Player" + (i + 1)).gameObject;
         }
+        cw.risultati2p = new[] { cw.risultati4p[0], cw.risultati4p[2] };
         cw.pivot1 = Obj("pivot1", result4, 0, 4);
         cw.pivot2 = Obj("pivot2", result4, 0, 3);
         cw.pivot3 = Obj("pivot3", result4, 0, 2);
@@ -339,7 +339,8 @@ public static class Scenes
         emettidisturbo ed = Obj("disturbo").AddComponent<emettidisturbo>();
         ed.rte = rte;
         ed.segnali = new[] { Obj("segnale", ed.gameObject, 0, 0, false) };
-        gamefermo gf = Obj("gamefermo", null, 0, 0, false).AddComponent<gamefermo>();
+        gamefermo gf = Obj("gamefermo").AddComponent<gamefermo>();
+        gf.enabled = false;
         gf.rte = rte;
         gf.pp2 = result2;
         gf.pp4 = result4;

@@ -8,18 +8,18 @@ public class CaptureRulesTests : SceneTest
 {
     static readonly string[] semi = { "denari", "coppe", "bastoni", "spade" };
 
-    static GameObject Card(string name)
+    internal static GameObject Card(string name)
     {
         string[] parts = name.Split(' ');
         return Deck.GetComponentsInChildren(typeof(carta), true).Cast<carta>()
             .First(c => c.valore == int.Parse(parts[0]) && semi[c.seme] == parts[1]).gameObject;
     }
 
-    static string Cards(int seat) => string.Join(", ", Player(seat).GetComponentsInChildren(typeof(carta), true)
+    internal static string Cards(int seat) => string.Join(", ", Player(seat).GetComponentsInChildren(typeof(carta), true)
         .Select(c => Host.Card(c.gameObject)).OrderBy(c => c));
 
     // Lays the table, gives the hand to the seat whose turn it is, and lets it play.
-    static void Arrange(int seat, string[] hand, params string[] table)
+    internal static void Arrange(int seat, string[] hand, params string[] table)
     {
         gestionemazzocartebriscola gm = Deck;
         gm.turno = seat;

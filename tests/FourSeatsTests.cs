@@ -21,6 +21,7 @@ public class FourSeatsTests : SceneTest
             Assert.Equal(40, cw.tutti.Sum(p => p.carte));
             Assert.Equal(cw.tutti.Select(p => p.punti).OrderByDescending(p => p), cw.tutti.Select(p => p.punti));
             Assert.Equal(4f, cw.risultati4p[int.Parse(cw.tutti[0].name.Substring(6)) - 1].transform.position.y);
+            Assert.Equal(int.Parse(cw.tutti[0].name.Substring(6)) - 1, Deck.checkmultimachwinner(1));
             int rank = System.Array.IndexOf(cw.tutti, me);
             Assert.Equal(vinte + (rank == 0 ? 1 : 0), me.vinte);
             Assert.Equal(perse + (rank == 0 ? 0 : 1), me.perse);
