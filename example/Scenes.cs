@@ -63,6 +63,16 @@ public static class Scenes
         return button;
     }
 
+    // A help button and its panel, which slides in with a tween.
+    static void Help(string name)
+    {
+        buttonhelp help = Obj(name).AddComponent<buttonhelp>();
+        help.helpobject = Obj("panelhelp", null, 0, 0, false);
+        help.target = help.helpobject.AddComponent<TweenPosition>();
+        help.target.from = new Vector3(0, -20, 0);
+        help.target.enabled = false;
+    }
+
     public static void Scopa()
     {
         labels.Clear();
@@ -180,18 +190,21 @@ public static class Scenes
             dp.startmusic = musica;
         }
 
+        // The 2-seat result panel, with its button to the next match.
+        GameObject result2 = Obj("panelresult2p", null, 0, 0, false);
+        buttonnewgamebriscola2player next = Obj("b1", result2, 0, 0, false).AddComponent<buttonnewgamebriscola2player>();
         GameObject b2player = Obj("b2player", panelplay);
         GameObject b4player = Obj("b4player", panelplay);
         buttonnewgamebriscola2player start2 = b2player.AddComponent<buttonnewgamebriscola2player>();
         buttonnewgamebriscola4player start4 = b4player.AddComponent<buttonnewgamebriscola4player>();
-        start2.p1 = start4.p1 = menu;
-        start2.soundstart = start4.soundstart = musica;
-        start2.robot = start4.robot = robotobj;
-        start2.pp2 = start4.pp2 = pp2;
-        start2.pp4 = start4.pp4 = pp4;
+        start2.p1 = start4.p1 = next.p1 = menu;
+        start2.soundstart = start4.soundstart = next.soundstart = musica;
+        start2.robot = start4.robot = next.robot = robotobj;
+        start2.pp2 = start4.pp2 = next.pp2 = pp2;
+        start2.pp4 = start4.pp4 = next.pp4 = pp4;
         start2.panelgame = start4.panelgame = panelgame;
-        start2.rte = start4.rte = rte;
-        start2.vga = start4.vga = new GameObject[0];
+        start2.rte = start4.rte = next.rte = rte;
+        start2.vga = start4.vga = next.vga = new GameObject[0];
         cre.bhuman = b2player;
         cre.buttonmultiplayer = b4player;
         buttonnewgamebriscola people2 = Obj("b2people", panelplay).AddComponent<buttonnewgamebriscola>();
@@ -202,8 +215,6 @@ public static class Scenes
         people4.panel1p = menu;
         people4.p1 = players[0]; people4.p2 = players[1]; people4.p3 = players[2]; people4.p4 = players[3];
 
-        // The 2-seat result panel.
-        GameObject result2 = Obj("panelresult2p", null, 0, 0, false);
         Calcolatotale2P tally = result2.AddComponent<Calcolatotale2P>();
         tally.p1 = players[0];
         tally.p2 = players[2];
@@ -219,15 +230,7 @@ public static class Scenes
         tally.scopap1 = Label("scope1", result2, 2); tally.scopap2 = Label("scope3", result2, 2);
         tally.totalep1 = Label("totale1", result2, 1); tally.totalep2 = Label("totale3", result2, 1);
         tally.totalepp1 = Label("torneo1", result2, 0); tally.totalepp2 = Label("torneo3", result2, 0);
-        tally.b1 = Obj("b1", result2, 0, 0, false);
-        buttonnewgamebriscola2player next = tally.b1.AddComponent<buttonnewgamebriscola2player>();
-        next.p1 = menu;
-        next.soundstart = musica;
-        next.robot = robotobj;
-        next.pp2 = pp2;
-        next.pp4 = pp4;
-        next.rte = rte;
-        next.vga = new GameObject[0];
+        tally.b1 = next.gameObject;
         tally.b2 = Obj("b2", result2, 0, 0, false);
 
         // The 4-seat result panel: each player's result goes to the pivot of its rank.
@@ -281,11 +284,7 @@ public static class Scenes
         cre.leaveroombuttons = cre.result2p = cre.result4p = cre.vga = new GameObject[0];
 
         // Help, chat, language and rules, links.
-        buttonhelp help = Obj("help").AddComponent<buttonhelp>();
-        help.helpobject = Obj("panelhelp", null, 0, 0, false);
-        help.target = help.helpobject.AddComponent<TweenPosition>();
-        help.target.from = new Vector3(0, -20, 0);
-        help.target.enabled = false;
+        Help("help");
         buttonChat chat = Obj("chat").AddComponent<buttonChat>();
         chat.panelchat = Obj("panelchat", null, 0, 0, false);
         rulesfiller rf = Obj("regole").AddComponent<rulesfiller>();
@@ -363,11 +362,7 @@ public static class Scenes
         piano.AddComponent<Renderer>();
         piano.AddComponent<setrndtextur>().textures = new[] { new Texture(), new Texture(), new Texture() };
         Label("Label-Timer", null, 5, "00:00:00");
-        buttonhelp help = Obj("Button-help").AddComponent<buttonhelp>();
-        help.helpobject = Obj("panelhelp", null, 0, 0, false);
-        help.target = help.helpobject.AddComponent<TweenPosition>();
-        help.target.from = new Vector3(0, -20, 0);
-        help.target.enabled = false;
+        Help("Button-help");
         buttonnewgame nuova = Obj("Button-nuova").AddComponent<buttonnewgame>();
         nuova.manager = gm;
         nuova.gestpartita = partita;
