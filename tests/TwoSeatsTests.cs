@@ -24,7 +24,7 @@ public class TwoSeatsTests : SceneTest
         Run("click " + Button(thrown), "click " + Button(Hand(1)[1]));
         Assert.Equal(1, gm.lanciate);
         Assert.Contains(thrown, gm.bucket);
-        Run("wait 2");
+        Run("wait 2", "click " + Button(thrown));
         Assert.Equal(2, gm.lanciate);
 
         GameObject panel = gm.panelresult2p;
