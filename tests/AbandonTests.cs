@@ -6,11 +6,17 @@ public class AbandonTests : SceneTest
 {
     int Captured() => Player(1).GetComponentsInChildren(typeof(carta), true).Length + Player(3).GetComponentsInChildren(typeof(carta), true).Length;
 
-    [Fact]
-    public void StopGameCountsALossTakesTheBetAndPutsTheCardsBack()
+    // A 2-seat match, played until some cards are captured.
+    void StartAndCapture()
     {
         Run("click menu/panelbet/bet5", "click menu/panelplay/b2player");
         Play(() => Captured() > 0, 1);
+    }
+
+    [Fact]
+    public void StopGameCountsALossTakesTheBetAndPutsTheCardsBack()
+    {
+        StartAndCapture();
         Run("call carte-siciliane StopGame");
         Assert.Equal(95, Player(1).monete);
         Assert.Equal(1, Player(1).perse);
@@ -23,8 +29,7 @@ public class AbandonTests : SceneTest
     [Fact]
     public void StopNormalGameStopsWithoutALoss()
     {
-        Run("click menu/panelbet/bet5", "click menu/panelplay/b2player");
-        Play(() => Captured() > 0, 1);
+        StartAndCapture();
         Run("call carte-siciliane StopNormalGame");
         Assert.Equal(100, Player(1).monete);
         Assert.Equal(0, Player(1).perse);
