@@ -81,11 +81,12 @@ public static class Host
         {
             gestionemazzocartebriscola gm = deck.GetComponent<gestionemazzocartebriscola>();
             output.WriteLine("turn " + gm.turno);
-            output.WriteLine("table: " + string.Join(", ", gm.bucket.Where(c => c != null).Select(Card)));
+            // A deck that crea has just made has no table or hands until its Start.
+            output.WriteLine("table: " + string.Join(", ", (gm.bucket ?? new GameObject[0]).Where(c => c != null).Select(Card)));
             GameObject[][] hands = { gm.cartep1, gm.cartep2, gm.cartep3, gm.cartep4 };
             for (int seat = 0; seat < 4; seat++)
             {
-                if (hands[seat].Any(c => c != null))
+                if (hands[seat] != null && hands[seat].Any(c => c != null))
                 {
                     output.WriteLine("hand " + (seat + 1) + ": " + string.Join(", ", hands[seat].Where(c => c != null)
                         .Select(c => Card(c) + " (" + Path(c) + "/Button-carta)")));
@@ -101,6 +102,11 @@ public static class Host
         if (partita != null)
         {
             output.WriteLine("turn " + partita.GetComponent<gestorepartita>().turno);
+        }
+        SelectMiniGameCards mostra = GameObject.Find("panelminigame/mostra")?.GetComponent<SelectMiniGameCards>();
+        if (mostra != null)
+        {
+            output.WriteLine("panelminigame/mostra: " + mostra.carte[mostra.index].name);
         }
         // The labels on screen, from the top.
         foreach (UILabel label in Scenes.labels.Where(l => l != null && l.gameObject.activeInHierarchy)

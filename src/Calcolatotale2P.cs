@@ -70,8 +70,8 @@ public class Calcolatotale2P : MonoBehaviour
             settebellop2.text = p2.settebello.ToString();
             scopap1.text = p1.scopa.ToString();
             scopap2.text = p2.scopa.ToString();
-            // The match and tournament totals start from the players' stored values, not from
-            // zero.
+            // The match total starts from puntimatch, which ResetPlayer zeroes before each match,
+            // and the tournament total from the stored puntitorneo.
             int num = p1.GetComponent<playerbriscola>().puntimatch;
             int num2 = p2.GetComponent<playerbriscola>().puntimatch;
             int num3 = p1.GetComponent<playerbriscola>().puntitorneo;
@@ -115,8 +115,7 @@ public class Calcolatotale2P : MonoBehaviour
             // primiera and 2 scope make 6.
             num += p1.scopa;
             num2 += p2.scopa;
-            // puntitorneo grows by the full new puntimatch, which already includes any earlier
-            // puntimatch.
+            // puntitorneo grows by this match's points.
             num3 += num;
             num4 += num2;
             p1.GetComponent<playerbriscola>().puntimatch = num;

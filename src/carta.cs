@@ -11,8 +11,12 @@ public class carta : MonoBehaviour
 
     void Start()
     {
-        // La carta si registra presso il mazzo che la contiene
-        transform.parent.GetComponent<gestionemazzocartebriscola>().AddInit();
+        // La carta si registra presso il mazzo che la contiene, se il mazzo non l'ha già contata
+        gestionemazzocartebriscola gm = transform.parent.GetComponent<gestionemazzocartebriscola>();
+        if (gm.inizializzate < gm.CountChild())
+        {
+            gm.AddInit();
+        }
     }
 
     // Gira la carta

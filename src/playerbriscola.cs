@@ -43,6 +43,7 @@ public class playerbriscola : MonoBehaviour
         primiera = 0;
         settebello = 0;
         scopa = 0;
+        puntimatch = 0;
     }
 
     // Le carte prese si fermano e tornano scoperte

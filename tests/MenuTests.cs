@@ -12,7 +12,7 @@ public class MenuTests : SceneTest
         Run("click menu/panelbet/bet2", "click menu/panelplay/unogiocatore");
         Assert.Null(GameObject.Find("menu"));
         SelectMiniGameCards smgc = GameObject.Find("panelminigame/mostra").GetComponent<SelectMiniGameCards>();
-        string shown = smgc.carte[smgc.index].name;
+        string shown = Run("show").Split('\n').Single(l => l.StartsWith("panelminigame/mostra: ")).Substring(22);
         Run("click panelminigame/scelta/" + shown + "/Button");
         Assert.Equal(101, Player(1).monete);
         Assert.True(smgc.carte[smgc.index].activeSelf);

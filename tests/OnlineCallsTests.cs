@@ -27,8 +27,10 @@ public class OnlineCallsTests : SceneTest
         Assert.True(old == null);
         Assert.Equal(40, Deck.CountChild());
         Assert.True(Deck.GetChild("17").GetComponent<carta>().enabled);
-        Run("wait 0.1", "click menu/panelbet/bet2", "click menu/panelplay/b2player");
+        Run("wait 0.2", "call carte-siciliane StartGame_2_Online", "wait 0.1");
         Assert.Equal(4, Deck.bucket.Count(c => c != null));
+        Assert.Equal(3, Hand(1).Count(c => c != null));
+        Assert.Equal(3, Hand(3).Count(c => c != null));
         Assert.Equal(0, EngineLoop.Errors);
     }
 

@@ -8,6 +8,11 @@ public class TwoSeatsTests : SceneTest
     {
     }
 
+    // A match's points: the most cards (but not 20), the most denari, the settebello, the better
+    // primiera and each scopa.
+    static int Points(playerbriscola a, playerbriscola b) => (a.carte > b.carte && a.carte != 20 ? 1 : 0)
+        + (a.oro > b.oro ? 1 : 0) + a.settebello + (a.primiera > b.primiera ? 1 : 0) + a.scopa;
+
     [Fact]
     public void AMatchAgainstTheComputerThenTheTournamentsEnd()
     {
@@ -32,13 +37,14 @@ public class TwoSeatsTests : SceneTest
         playerbriscola p1 = Player(1), p3 = Player(3);
         Assert.Equal(40, p1.GetComponentsInChildren(typeof(carta), true).Length + p3.GetComponentsInChildren(typeof(carta), true).Length);
         string counts = $"{p1.carte} {p3.carte} {p1.oro} {p3.oro} {p1.settebello} {p3.settebello} {p1.primiera} {p3.primiera} {p1.scopa} {p3.scopa}";
+        int first1 = Points(p1, p3), first3 = Points(p3, p1);
         Run("wait 0.5");
         string shown = Run("show");
         string[] names = { "carte", "denari", "settebello", "primiera", "scope" };
         Assert.Equal(counts, string.Join(" ", names.SelectMany(n => new[] { n + "1", n + "3" })
             .Select(n => panel.transform.GetComponentsInChildren(typeof(UILabel), true).Cast<UILabel>().Single(l => l.name == n).text)));
-        Assert.Contains("panelresult2p/torneo1: " + p1.puntitorneo, shown);
-        Assert.Contains("panelresult2p/torneo3: " + p3.puntitorneo, shown);
+        Assert.Contains($"panelresult2p/totale1: {first1}\npanelresult2p/totale3: {first3}\n", shown);
+        Assert.Contains($"panelresult2p/torneo1: {first1}\npanelresult2p/torneo3: {first3}\n", shown);
 
         // The next match, on a new deck, led by seat 3; this time it ends the tournament.
         Run("wait 0.2", "click panelresult2p/b1");
@@ -47,7 +53,10 @@ public class TwoSeatsTests : SceneTest
         panel.GetComponent<Calcolatotale2P>().finepartita = 1;
         int before = p1.monete;
         Play(() => panel.activeSelf, 1);
-        Run("wait 0.5");
+        int second1 = Points(p1, p3), second3 = Points(p3, p1);
+        shown = Run("wait 0.5", "show");
+        Assert.Contains($"panelresult2p/totale1: {second1}\npanelresult2p/totale3: {second3}\n", shown);
+        Assert.Contains($"panelresult2p/torneo1: {first1 + second1}\npanelresult2p/torneo3: {first3 + second3}\n", shown);
         Assert.True(p1.puntitorneo != p3.puntitorneo);
         int prize = p1.puntitorneo > p3.puntitorneo ? 8 : 2;
         Assert.Equal(before + prize, p1.monete);
@@ -55,7 +64,8 @@ public class TwoSeatsTests : SceneTest
         Assert.True(SA.Common.Pattern.Singleton<GooglePlayManager>.Instance.scores.ContainsKey(board));
         Assert.StartsWith(p1.monete + "|", SA.Common.Pattern.Singleton<GooglePlaySavedGamesManager>.Instance.snapshots["statistiche"]);
 
-        Run("click panelresult2p/b2");
+        // The screen shows at once, before the new deck's Start.
+        Assert.Contains("Player1: monete " + p1.monete, Run("click panelresult2p/b2", "show"));
         Assert.NotNull(GameObject.Find("menu"));
         Assert.False(panel.activeSelf);
     }
