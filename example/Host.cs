@@ -108,6 +108,7 @@ public static class Host
         {
             output.WriteLine("panelminigame/mostra: " + mostra.carte[mostra.index].name);
         }
+        output.WriteLine("open: " + string.Join(", ", Scenes.hidden.Where(o => o != null && o.activeInHierarchy).Select(Path)));
         // The labels on screen, from the top.
         foreach (UILabel label in Scenes.labels.Where(l => l != null && l.gameObject.activeInHierarchy)
             .OrderByDescending(l => l.transform.position.y))

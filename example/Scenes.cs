@@ -6,6 +6,8 @@ using UnityEngine;
 public static class Scenes
 {
     public static readonly List<UILabel> labels = new List<UILabel>();
+    // The objects built hidden: the panels that open.
+    public static readonly List<GameObject> hidden = new List<GameObject>();
     // Primiera weight of each valore.
     static readonly int[] pesi = { 0, 16, 12, 13, 14, 15, 18, 21, 10, 10, 10 };
 
@@ -18,6 +20,10 @@ public static class Scenes
             go.transform.parent = parent.transform;
         }
         go.SetActive(active);
+        if (!active)
+        {
+            hidden.Add(go);
+        }
         return go;
     }
 
@@ -76,6 +82,7 @@ public static class Scenes
     public static void Scopa()
     {
         labels.Clear();
+        hidden.Clear();
         playerbriscola[] players = new playerbriscola[4];
         GameObject[] slots = new GameObject[12];
         for (int i = 0; i < 4; i++)
@@ -291,6 +298,7 @@ public static class Scenes
         rf.regole = Label("testo", rf.gameObject, -9);
         rf.regoleita = "Si prende la carta di pari valore o le carte la cui somma fa il valore della carta giocata.";
         rf.regoleeng = "Take the card of equal value, or the cards whose sum makes the value of the card played.";
+        rf.SendMessage("OnView");
         string[] lingue = { "Italian", "English" };
         foreach (string lingua in lingue)
         {
@@ -349,6 +357,7 @@ public static class Scenes
     public static void Solitario()
     {
         labels.Clear();
+        hidden.Clear();
         GameObject partita = Obj("gestorepartita");
         partita.AddComponent<gestorepartita>();
         GameObject mazzo = Obj("mazzo");

@@ -37,6 +37,7 @@ public class MenuTests : SceneTest
     [Fact]
     public void TheLanguageChangesTheRulesAndTheSweepsVoice()
     {
+        Assert.Contains("regole/testo: Take the card", Run("show"));
         Run("click Italian");
         Assert.Equal("Italian", Localization.language);
         Assert.StartsWith("regole/testo: Si prende", Run("show").Split('\n').Last(l => l.StartsWith("regole")));
@@ -72,13 +73,9 @@ public class MenuTests : SceneTest
     [Fact]
     public void HelpAndChatOpenAndCloseTheirPanels()
     {
-        Run("click help", "click chat");
+        Assert.Contains("open: panelhelp, panelchat" + Environment.NewLine, Run("click help", "click chat", "show"));
         Assert.True(GameObject.Find("help").GetComponent<buttonhelp>().helpactive);
-        Assert.NotNull(GameObject.Find("panelhelp"));
-        Assert.NotNull(GameObject.Find("panelchat"));
-        Run("click help", "click chat", "wait 0.5");
-        Assert.Null(GameObject.Find("panelhelp"));
-        Assert.Null(GameObject.Find("panelchat"));
+        Assert.Contains("open: " + Environment.NewLine, Run("click help", "click chat", "wait 0.5", "show"));
         // Closing rewinds the tween, which plays when help opens again.
         TweenPosition tween = GameObject.Find("help").GetComponent<buttonhelp>().target;
         Assert.Equal(tween.from, tween.transform.position);
