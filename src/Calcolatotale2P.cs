@@ -130,8 +130,9 @@ public class Calcolatotale2P : MonoBehaviour
             gm.countmatch++;
             gm.briscola = null;
             // Play goes on while both are under finepartita, or while both have at least 11 and
-            // differ by one: with finepartita 11, 12 to 11 continues but 13 to 11 ends.
-            if ((num3 < finepartita && num4 < finepartita) || (num3 >= 11 && num4 >= 11 && Mathf.Abs(num4 - num3) == 1))
+            // differ by one at most: with finepartita 11, 11 to 11 and 12 to 11 continue but 13 to
+            // 11 ends.
+            if ((num3 < finepartita && num4 < finepartita) || (num3 >= 11 && num4 >= 11 && Mathf.Abs(num4 - num3) <= 1))
             {
                 gm.gameinit = false;
                 b1.SetActive(true);
@@ -147,7 +148,8 @@ public class Calcolatotale2P : MonoBehaviour
             }
             else
             {
-                // Equal totals award nothing and keep countmatch, but the snapshot is still saved.
+                // Equal totals, possible only with finepartita under 11, award nothing and keep
+                // countmatch, but the snapshot is still saved.
                 b2.SetActive(true);
                 if (num3 > num4)
                 {
@@ -157,8 +159,7 @@ public class Calcolatotale2P : MonoBehaviour
                     // Integer division splits the pot 80/20, so a pot of 100 pays 80 and 20, and a
                     // pot of 5 pays 4 and 1.
                     p1.GetComponent<playerbriscola>().monete += gm.premiopartita * 80 / 100;
-                    p2.GetComponent<playerbriscola>().numeropartite++;
-                    p2.GetComponent<playerbriscola>().vinte++;
+                    p2.GetComponent<playerbriscola>().perse++;
                     p2.GetComponent<playerbriscola>().monete += gm.premiopartita * 20 / 100;
                     // The leaderboards take the local player's totals, whichever seat won.
                     SA.Common.Pattern.Singleton<GooglePlayManager>.Instance.SubmitScore("leaderboard_king_of_winning", gm.myplayer.GetComponent<playerbriscola>().vinte);
@@ -174,7 +175,7 @@ public class Calcolatotale2P : MonoBehaviour
                     p1.GetComponent<playerbriscola>().monete += gm.premiopartita * 20 / 100;
                     p1.GetComponent<playerbriscola>().perse++;
                     p2.GetComponent<playerbriscola>().monete += gm.premiopartita * 80 / 100;
-                    p2.GetComponent<playerbriscola>().perse++;
+                    p2.GetComponent<playerbriscola>().vinte++;
                     SA.Common.Pattern.Singleton<GooglePlayManager>.Instance.SubmitScore("leaderboard_king_of_the_losers", gm.myplayer.GetComponent<playerbriscola>().perse);
                     gm.countmatch = 0;
                 }

@@ -1442,8 +1442,7 @@ public class gestionemazzocartebriscola : MonoBehaviour
 				}
 			}
 		} else if (countindexbucet == 4) {
-			// Tries all four, then triples in a fixed subset order, then pairs; not every triple
-			// is listed, so some sum captures are not found.
+			// Tries all four, then every triple in a fixed subset order, then pairs.
 			if (lastdropped.GetComponent<carta> ().getvalore () == tempbucet [0].GetComponent<carta> ().getvalore () + tempbucet [1].GetComponent<carta> ().getvalore () + tempbucet [2].GetComponent<carta> ().getvalore () + tempbucet [3].GetComponent<carta> ().getvalore ()) {
 				cartevinte = new GameObject[4];
 				cartevinte [0] = tempbucet [0];
@@ -1466,6 +1465,12 @@ public class gestionemazzocartebriscola : MonoBehaviour
 						cartevinte = new GameObject[3];
 						cartevinte [0] = tempbucet [0];
 						cartevinte [1] = tempbucet [1];
+						cartevinte [2] = tempbucet [3];
+						resetscopabucket (0,cartevinte);
+					} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + uf + ff) {
+						cartevinte = new GameObject[3];
+						cartevinte [0] = tempbucet [0];
+						cartevinte [1] = tempbucet [2];
 						cartevinte [2] = tempbucet [3];
 						resetscopabucket (0,cartevinte);
 					} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + uf + ff) {
@@ -1531,7 +1536,7 @@ public class gestionemazzocartebriscola : MonoBehaviour
 				}
 			}
 		} else if (countindexbucet == 5) {
-			// Five candidates: the whole set, then listed triples, then every pair, in that
+			// Five candidates: the whole set, then every triple, then every pair, in that
 			// priority.
 			if (lastdropped.GetComponent<carta> ().getvalore () == tempbucet [0].GetComponent<carta> ().getvalore () + tempbucet [1].GetComponent<carta> ().getvalore () + tempbucet [2].GetComponent<carta> ().getvalore () + tempbucet [3].GetComponent<carta> ().getvalore () + tempbucet [4].GetComponent<carta> ().getvalore ()) {
 				cartevinte = new GameObject[5];
@@ -1565,6 +1570,24 @@ public class gestionemazzocartebriscola : MonoBehaviour
 						cartevinte [1] = tempbucet [1];
 						cartevinte [2] = tempbucet [4];
 						resetscopabucket (0,cartevinte);
+					} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + uf + ff) {
+						cartevinte = new GameObject[3];
+						cartevinte [0] = tempbucet [0];
+						cartevinte [1] = tempbucet [2];
+						cartevinte [2] = tempbucet [3];
+						resetscopabucket (0,cartevinte);
+					} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + uf + sf) {
+						cartevinte = new GameObject[3];
+						cartevinte [0] = tempbucet [0];
+						cartevinte [1] = tempbucet [2];
+						cartevinte [2] = tempbucet [4];
+						resetscopabucket (0,cartevinte);
+					} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + ff + sf) {
+						cartevinte = new GameObject[3];
+						cartevinte [0] = tempbucet [0];
+						cartevinte [1] = tempbucet [3];
+						cartevinte [2] = tempbucet [4];
+						resetscopabucket (0,cartevinte);
 					} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + uf + ff) {
 						cartevinte = new GameObject[3];
 						cartevinte [0] = tempbucet [1];
@@ -1575,6 +1598,12 @@ public class gestionemazzocartebriscola : MonoBehaviour
 						cartevinte = new GameObject[3];
 						cartevinte [0] = tempbucet [1];
 						cartevinte [1] = tempbucet [2];
+						cartevinte [2] = tempbucet [4];
+						resetscopabucket (0,cartevinte);
+					} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + ff + sf) {
+						cartevinte = new GameObject[3];
+						cartevinte [0] = tempbucet [1];
+						cartevinte [1] = tempbucet [3];
 						cartevinte [2] = tempbucet [4];
 						resetscopabucket (0,cartevinte);
 					} else if (lastdropped.GetComponent<carta> ().getvalore () == uf + ff + sf) {
@@ -1692,6 +1721,42 @@ public class gestionemazzocartebriscola : MonoBehaviour
 				cartevinte [1] = tempbucet [1];
 				cartevinte [2] = tempbucet [5];
 				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + uf + ff) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [2];
+				cartevinte [2] = tempbucet [3];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + uf + sf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [2];
+				cartevinte [2] = tempbucet [4];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + uf + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [2];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + ff + sf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [3];
+				cartevinte [2] = tempbucet [4];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + ff + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [3];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + sf + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [4];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
 			} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + uf + ff) {
 				cartevinte = new GameObject[3];
 				cartevinte [0] = tempbucet [1];
@@ -1710,6 +1775,24 @@ public class gestionemazzocartebriscola : MonoBehaviour
 				cartevinte [1] = tempbucet [2];
 				cartevinte [2] = tempbucet [5];
 				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + ff + sf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [1];
+				cartevinte [1] = tempbucet [3];
+				cartevinte [2] = tempbucet [4];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + ff + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [1];
+				cartevinte [1] = tempbucet [3];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + sf + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [1];
+				cartevinte [1] = tempbucet [4];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
 			} else if (lastdropped.GetComponent<carta> ().getvalore () == uf + ff + sf) {
 				cartevinte = new GameObject[3];
 				cartevinte [0] = tempbucet [2];
@@ -1720,6 +1803,12 @@ public class gestionemazzocartebriscola : MonoBehaviour
 				cartevinte = new GameObject[3];
 				cartevinte [0] = tempbucet [2];
 				cartevinte [1] = tempbucet [3];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == uf + sf + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [2];
+				cartevinte [1] = tempbucet [4];
 				cartevinte [2] = tempbucet [5];
 				resetscopabucket (0,cartevinte);
 			} else if (lastdropped.GetComponent<carta> ().getvalore () == ff + sf + tf) {
@@ -1873,6 +1962,66 @@ public class gestionemazzocartebriscola : MonoBehaviour
 				cartevinte [1] = tempbucet [1];
 				cartevinte [2] = tempbucet [6];
 				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + uf + ff) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [2];
+				cartevinte [2] = tempbucet [3];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + uf + sf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [2];
+				cartevinte [2] = tempbucet [4];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + uf + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [2];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + uf + vf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [2];
+				cartevinte [2] = tempbucet [6];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + ff + sf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [3];
+				cartevinte [2] = tempbucet [4];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + ff + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [3];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + ff + vf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [3];
+				cartevinte [2] = tempbucet [6];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + sf + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [4];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + sf + vf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [4];
+				cartevinte [2] = tempbucet [6];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == gf + tf + vf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [0];
+				cartevinte [1] = tempbucet [5];
+				cartevinte [2] = tempbucet [6];
+				resetscopabucket (0,cartevinte);
 			} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + uf + ff) {
 				cartevinte = new GameObject[3];
 				cartevinte [0] = tempbucet [1];
@@ -1897,6 +2046,42 @@ public class gestionemazzocartebriscola : MonoBehaviour
 				cartevinte [1] = tempbucet [2];
 				cartevinte [2] = tempbucet [6];
 				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + ff + sf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [1];
+				cartevinte [1] = tempbucet [3];
+				cartevinte [2] = tempbucet [4];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + ff + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [1];
+				cartevinte [1] = tempbucet [3];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + ff + vf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [1];
+				cartevinte [1] = tempbucet [3];
+				cartevinte [2] = tempbucet [6];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + sf + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [1];
+				cartevinte [1] = tempbucet [4];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + sf + vf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [1];
+				cartevinte [1] = tempbucet [4];
+				cartevinte [2] = tempbucet [6];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == pf + tf + vf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [1];
+				cartevinte [1] = tempbucet [5];
+				cartevinte [2] = tempbucet [6];
+				resetscopabucket (0,cartevinte);
 			} else if (lastdropped.GetComponent<carta> ().getvalore () == uf + ff + sf) {
 				cartevinte = new GameObject[3];
 				cartevinte [0] = tempbucet [2];
@@ -1915,6 +2100,24 @@ public class gestionemazzocartebriscola : MonoBehaviour
 				cartevinte [1] = tempbucet [3];
 				cartevinte [2] = tempbucet [6];
 				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == uf + sf + tf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [2];
+				cartevinte [1] = tempbucet [4];
+				cartevinte [2] = tempbucet [5];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == uf + sf + vf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [2];
+				cartevinte [1] = tempbucet [4];
+				cartevinte [2] = tempbucet [6];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == uf + tf + vf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [2];
+				cartevinte [1] = tempbucet [5];
+				cartevinte [2] = tempbucet [6];
+				resetscopabucket (0,cartevinte);
 			} else if (lastdropped.GetComponent<carta> ().getvalore () == ff + sf + tf) {
 				cartevinte = new GameObject[3];
 				cartevinte [0] = tempbucet [3];
@@ -1925,6 +2128,12 @@ public class gestionemazzocartebriscola : MonoBehaviour
 				cartevinte = new GameObject[3];
 				cartevinte [0] = tempbucet [3];
 				cartevinte [1] = tempbucet [4];
+				cartevinte [2] = tempbucet [6];
+				resetscopabucket (0,cartevinte);
+			} else if (lastdropped.GetComponent<carta> ().getvalore () == ff + tf + vf) {
+				cartevinte = new GameObject[3];
+				cartevinte [0] = tempbucet [3];
+				cartevinte [1] = tempbucet [5];
 				cartevinte [2] = tempbucet [6];
 				resetscopabucket (0,cartevinte);
 			} else if (lastdropped.GetComponent<carta> ().getvalore () == sf + tf + vf) {

@@ -30,7 +30,9 @@ public class CaptureRulesTests : SceneTest
         }
         GameObject[] cards = hand.Select(Card).ToArray();
         gm.cartep1 = seat == 1 ? cards : new GameObject[3];
+        gm.cartep2 = seat == 2 ? cards : new GameObject[3];
         gm.cartep3 = seat == 3 ? cards : new GameObject[3];
+        gm.cartep4 = seat == 4 ? cards : new GameObject[3];
     }
 
     static string Throw(string card, params string[] table)
@@ -67,6 +69,12 @@ public class CaptureRulesTests : SceneTest
         Assert.Equal("1 coppe, 2 bastoni, 3 spade, 4 spade, 5 bastoni, 7 denari, 8 coppe",
             Throw("7 denari", "1 coppe", "2 bastoni", "4 spade", "9 coppe"));
         Assert.Equal(new[] { Card("9 coppe") }, Deck.bucket.Where(c => c != null));
+        // Triples whose first two cards are not side by side among the lower cards: of four, and
+        // of five.
+        Throw("10 spade", "1 bastoni", "8 bastoni", "4 coppe", "5 denari");
+        Assert.Equal(new[] { Card("8 bastoni") }, Deck.bucket.Where(c => c != null));
+        Throw("10 bastoni", "1 spade", "6 bastoni", "2 spade", "5 spade", "7 spade");
+        Assert.Equal(new[] { Card("6 bastoni"), Card("5 spade") }, Deck.bucket.Where(c => c != null));
     }
 
     [Fact]
@@ -100,10 +108,15 @@ public class CaptureRulesTests : SceneTest
     [Fact]
     public void TheRobotThrowsACardThatCapturesOrAnyOfItsThree()
     {
-        Run("click menu/panelplay/b2player");
-        Arrange(3, new[] { "4 spade", "9 spade", "5 spade" }, "2 coppe", "3 bastoni");
-        Run("wait 1.5");
-        Assert.Equal("2 coppe, 3 bastoni, 5 spade", Cards(3));
+        // Seats 2, 3 and 4 of a 4-seat game.
+        Run("click menu/panelplay/b4player");
+        for (int seat = 2; seat <= 4; seat++)
+        {
+            string seme = semi[seat - 1], other = semi[seat - 2];
+            Arrange(seat, new[] { "4 " + seme, "9 " + seme, "5 " + seme }, "2 " + other, "3 " + other);
+            Run("wait 1.5");
+            Assert.Equal($"2 {other}, 3 {other}, 5 {seme}", Cards(seat));
+        }
         // With no capture, any of the three cards.
         var slots = new System.Collections.Generic.HashSet<int>();
         for (int i = 0; i < 12; i++)

@@ -69,4 +69,35 @@ public class TwoSeatsTests : SceneTest
         Assert.NotNull(GameObject.Find("menu"));
         Assert.False(panel.activeSelf);
     }
+
+    // The tournament goes on while tied at 11 or more; at its end the winner is credited a win and
+    // the loser a loss, each with one more match played.
+    [Fact]
+    public void ATieGoesOnAndTheEndCreditsEachSideOnce()
+    {
+        playerbriscola p1 = Player(1), p3 = Player(3);
+        GameObject panel = null;
+        // Plays a match out, then sets the tournament totals that its tally will reach.
+        void Match(int torneo1, int torneo3)
+        {
+            panel = Deck.panelresult2p;
+            Play(() => panel.activeSelf, 1);
+            p1.puntitorneo = torneo1 - Points(p1, p3);
+            p3.puntitorneo = torneo3 - Points(p3, p1);
+            Run("wait 0.5");
+        }
+
+        Run("click menu/panelbet/bet5", "click menu/panelplay/b2player");
+        Match(12, 12);
+        Assert.True(panel.GetComponent<Calcolatotale2P>().b1.activeSelf);
+        Assert.Equal(0, p1.numeropartite + p3.numeropartite);
+        Run("wait 0.2", "click panelresult2p/b1");
+        Match(20, 12);
+        Assert.Equal((1, 0, 1), (p1.vinte, p1.perse, p1.numeropartite));
+        Assert.Equal((0, 1, 1), (p3.vinte, p3.perse, p3.numeropartite));
+        Run("click panelresult2p/b2", "wait 0.2", "click menu/panelplay/b2player");
+        Match(12, 20);
+        Assert.Equal((1, 1, 2), (p1.vinte, p1.perse, p1.numeropartite));
+        Assert.Equal((1, 1, 2), (p3.vinte, p3.perse, p3.numeropartite));
+    }
 }
