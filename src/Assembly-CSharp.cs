@@ -286,7 +286,7 @@ public class creacarte : MonoBehaviour {
 		}
 		// Every reference below is pointed at the new instance. A component that keeps its own gm
 		// and is not listed here would still hold the destroyed one.
-		dest = Instantiate (source, source.transform.position, source.transform.rotation) as GameObject;
+		dest = Instantiate (source, source.transform.position, source.transform.rotation);
 		dest.name = "carte-siciliane";
 		dest.GetComponent<gestionemazzocartebriscola> ().countmatch = matchorg;
 		dest.SetActive (true);
@@ -497,7 +497,7 @@ public class emettidisturbo : MonoBehaviour {
 			gm = rte.manager.GetComponent<gestionemazzocartebriscola>();
 			// index must lie inside segnali. The copy is parented to this object so it moves along
 			// with it.
-			GameObject effetto = Instantiate(segnali[index],this.transform.position, Quaternion.identity) as GameObject;
+			GameObject effetto = Instantiate(segnali[index],this.transform.position, Quaternion.identity);
 			effetto.transform.parent = this.gameObject.transform;
 			effetto.SetActive(true);
 

@@ -342,7 +342,7 @@ public class gestionemazzocartebriscola : MonoBehaviour
 			// and seat 3 uses the lanciate test too.
 			if (bc == 0 && lanciate!=36) {
 				p1.GetComponent<playerbriscola> ().scopa++;
-				GameObject clone = (GameObject)Instantiate (FxScopa, FxScopa.transform.position, FxScopa.transform.rotation);
+				GameObject clone = Instantiate (FxScopa, FxScopa.transform.position, FxScopa.transform.rotation);
 				clone.transform.parent = paneleffect.transform;
 				clone.transform.localScale = new Vector3 (30, 30, 30);
 
@@ -401,7 +401,7 @@ public class gestionemazzocartebriscola : MonoBehaviour
 				if (uscite < 40) {
 					p2.GetComponent<playerbriscola> ().scopa++;
 				
-					GameObject clone = (GameObject)Instantiate (FxScopa, FxScopa.transform.position, FxScopa.transform.rotation);
+					GameObject clone = Instantiate (FxScopa, FxScopa.transform.position, FxScopa.transform.rotation);
 					clone.transform.parent = paneleffect.transform;
 					clone.transform.localScale = new Vector3 (30, 30, 30);
 					if (Localization.language == "Italian") {
@@ -415,7 +415,7 @@ public class gestionemazzocartebriscola : MonoBehaviour
 
 				} else if (uscite == 40 && possedutep1 != 0 && possedutep2 != 0 && possedutep3 != 0 && possedutep4 != 0) {
 					p2.GetComponent<playerbriscola> ().scopa++;
-					GameObject clone = (GameObject)Instantiate (FxScopa, FxScopa.transform.position, FxScopa.transform.rotation);
+					GameObject clone = Instantiate (FxScopa, FxScopa.transform.position, FxScopa.transform.rotation);
 					clone.transform.parent = paneleffect.transform;
 					clone.transform.localScale = new Vector3 (30, 30, 30);
 					if (Localization.language == "Italian") {
@@ -470,7 +470,7 @@ public class gestionemazzocartebriscola : MonoBehaviour
 			int bc = Counttempbucet (bucket);
 			if (bc == 0 && lanciate != 36) {
 				p3.GetComponent<playerbriscola> ().scopa++;
-				GameObject clone = (GameObject)Instantiate (FxScopa, FxScopa.transform.position, FxScopa.transform.rotation);
+				GameObject clone = Instantiate (FxScopa, FxScopa.transform.position, FxScopa.transform.rotation);
 				clone.transform.parent = paneleffect.transform;
 				clone.transform.localScale = new Vector3 (30, 30, 30);
 				if (tipopartita == 0) {
@@ -532,7 +532,7 @@ public class gestionemazzocartebriscola : MonoBehaviour
 			int bc = Counttempbucet (bucket);
 			if (bc == 0 && uscite < 40) {
 				p4.GetComponent<playerbriscola> ().scopa++;
-				GameObject clone = (GameObject)Instantiate (FxScopa, FxScopa.transform.position, FxScopa.transform.rotation);
+				GameObject clone = Instantiate (FxScopa, FxScopa.transform.position, FxScopa.transform.rotation);
 				clone.transform.parent = paneleffect.transform;
 				clone.transform.localScale = new Vector3 (30, 30, 30);
 				if (Localization.language == "Italian") {
@@ -1286,7 +1286,7 @@ public class gestionemazzocartebriscola : MonoBehaviour
 		}
 		countindexbucet = Counttempbucet (bucket);
 
-		if (false == (lastdropped == null)) {
+		if (lastdropped != null) {
 			//cerco le prese
 			//1) cerco coppie da presentare
 			orotrovato = 0;
@@ -2324,14 +2324,13 @@ public class gestionemazzocartebriscola : MonoBehaviour
 		allcartecf = cf.GetComponentsInChildren (typeof(carta), true);
 		inizializzate = 0;
 		foreach (carta child in allcartecf) {
-			GameObject tempo;
-			tempo=(GameObject) Instantiate (child.gameObject);
+			GameObject copia = Instantiate (child.gameObject);
 			// The copy's name has the " (1)(Clone)" suffix removed so lookups by name keep
 			// working.
-			tempo.name = tempo.name.Replace (" (1)(Clone)", System.String.Empty);
-			tempo.transform.parent = this.gameObject.transform;
-			tempo.GetComponent<carta>().enabled=true;
-			tempo.GetComponent<movetotargetbriscola>().enabled=true;
+			copia.name = copia.name.Replace (" (1)(Clone)", System.String.Empty);
+			copia.transform.parent = this.gameObject.transform;
+			copia.GetComponent<carta>().enabled=true;
+			copia.GetComponent<movetotargetbriscola>().enabled=true;
 			AddInit ();
 		}
 	}
