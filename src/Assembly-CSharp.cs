@@ -124,8 +124,7 @@ public class CheckWinner : MonoBehaviour {
 						gm.myplayer.GetComponent<playerbriscola>().perse += 1;
 					}
 					
-					string multi = tutti[0].name;
-					multi = multi.Replace("Player",string.Empty);
+					string multi = tutti[0].name.Replace("Player",string.Empty);
 					// The winner's name is read as "Player" plus a digit, and that digit less one
 					// picks the multimatch row: "Player3" goes to row 2. Any other name makes
 					// int.Parse throw.
@@ -133,8 +132,7 @@ public class CheckWinner : MonoBehaviour {
 				} else {
 					if (tutti[0].name == gm.myplayer.name) {
 						gm.myplayer.GetComponent<playerbriscola>().vinte++;
-						int temp = gm.premiopartita * 80 / 100;
-						gm.myplayer.GetComponent<playerbriscola>().monete += temp;
+						gm.myplayer.GetComponent<playerbriscola>().monete += gm.premiopartita * 80 / 100;
 					}
 					
 					if (tutti[1].name == gm.myplayer.name) {
@@ -151,11 +149,10 @@ public class CheckWinner : MonoBehaviour {
 						gm.myplayer.GetComponent<playerbriscola>().perse += 1;
 					}
 					
-					string temp2 = tutti[0].name;
-					temp2 = temp2.Replace("Player",string.Empty);
+					string multi = tutti[0].name.Replace("Player",string.Empty);
 					// Same rule as the two-player branch: "Player4" marks row 3 in the column for
 					// gm.countmatch.
-					gm.multimatch[(int.Parse(temp2)-1),gm.countmatch] = 1;
+					gm.multimatch[(int.Parse(multi)-1),gm.countmatch] = 1;
 				}
 
 
@@ -451,7 +448,6 @@ public class drawpanel2d : MonoBehaviour {
 
 		}
 	void DrawParticipants(){
-		int counter = 0;
 		if (!drawedparticipant) {
 
 		}
@@ -652,7 +648,7 @@ public class gametimer : MonoBehaviour {
 			// = 5, shown as "01:02:05".
 			ore    = ((int)(timer / 3600)).ToString();
 			minuti = ((int)(timer % 3600) / 60).ToString();
-			secondi= ((int)(timer - (int.Parse(ore) * 3600) - ((int.Parse(minuti)) * (60)))).ToString();
+			secondi= ((int)(timer - int.Parse(ore) * 3600 - int.Parse(minuti) * 60)).ToString();
 			
 			// Only values under 10 are padded, so 100 or more hours show three digits.
 			if (int.Parse(ore) < 10)     ore = "0" + ore;
@@ -746,9 +742,9 @@ public class gestionemazzocarte : MonoBehaviour{
 			
 			// Names move along with positions, so after the shuffle the child called "1" is
 			// whichever card sits in the first position.
-			string name = obj1.transform.name;
+			string nome = obj1.transform.name;
 			obj1.transform.name = obj2.transform.name ;
-			obj2.transform.name = name;
+			obj2.transform.name = nome;
 			mischiate++;
 		}
 		

@@ -41,8 +41,8 @@ public class Calcolatotale2P : MonoBehaviour
             gm = rte.manager.GetComponent<gestionemazzocartebriscola>();
         p1.Contapunti();
         p2.Contapunti();
-        cartep1.text = (totalepp2.text = (totalepp1.text = (settebellop1.text = (denarip2.text = (denarip1.text = (cartep2.text = "0"))))));
-        totalep2.text = (totalep1.text = (scopap2.text = (scopap1.text = (primierap2.text = (primierap1.text = (settebellop2.text = "0"))))));
+        cartep1.text = totalepp2.text = totalepp1.text = settebellop1.text = denarip2.text = denarip1.text = cartep2.text = "0";
+        totalep2.text = totalep1.text = scopap2.text = scopap1.text = primierap2.text = primierap1.text = settebellop2.text = "0";
     }
 
     /// <summary>
@@ -72,67 +72,67 @@ public class Calcolatotale2P : MonoBehaviour
             scopap2.text = p2.scopa.ToString();
             // The match total starts from puntimatch, which ResetPlayer zeroes before each match,
             // and the tournament total from the stored puntitorneo.
-            int num = p1.GetComponent<playerbriscola>().puntimatch;
-            int num2 = p2.GetComponent<playerbriscola>().puntimatch;
-            int num3 = p1.GetComponent<playerbriscola>().puntitorneo;
-            int num4 = p2.GetComponent<playerbriscola>().puntitorneo;
+            int puntip1 = p1.puntimatch;
+            int puntip2 = p2.puntimatch;
+            int torneop1 = p1.puntitorneo;
+            int torneop2 = p2.puntitorneo;
             // Only the player holding more cards scores this point, and a count of exactly 20
             // never scores it.
             if (p1.carte > p2.carte && p1.carte != 20)
             {
-                num++;
+                puntip1++;
             }
             if (p2.carte > p1.carte && p2.carte != 20)
             {
-                num2++;
+                puntip2++;
             }
             // Ties on denari or primiera give the point to no one.
             if (p1.oro > p2.oro)
             {
-                num++;
+                puntip1++;
             }
             if (p2.oro > p1.oro)
             {
-                num2++;
+                puntip2++;
             }
             if (p1.settebello == 1)
             {
-                num++;
+                puntip1++;
             }
             if (p2.settebello == 1)
             {
-                num2++;
+                puntip2++;
             }
             if (p1.primiera > p2.primiera)
             {
-                num++;
+                puntip1++;
             }
             if (p2.primiera > p1.primiera)
             {
-                num2++;
+                puntip2++;
             }
             // Each scopa counts one point, so 22 cards, more denari, the settebello, the better
             // primiera and 2 scope make 6.
-            num += p1.scopa;
-            num2 += p2.scopa;
+            puntip1 += p1.scopa;
+            puntip2 += p2.scopa;
             // puntitorneo grows by this match's points.
-            num3 += num;
-            num4 += num2;
-            p1.GetComponent<playerbriscola>().puntimatch = num;
-            p2.GetComponent<playerbriscola>().puntimatch = num2;
-            p1.GetComponent<playerbriscola>().puntitorneo = num3;
-            p2.GetComponent<playerbriscola>().puntitorneo = num4;
-            totalep1.text = num.ToString();
-            totalep2.text = num2.ToString();
-            totalepp1.text = num3.ToString();
-            totalepp2.text = num4.ToString();
+            torneop1 += puntip1;
+            torneop2 += puntip2;
+            p1.puntimatch = puntip1;
+            p2.puntimatch = puntip2;
+            p1.puntitorneo = torneop1;
+            p2.puntitorneo = torneop2;
+            totalep1.text = puntip1.ToString();
+            totalep2.text = puntip2.ToString();
+            totalepp1.text = torneop1.ToString();
+            totalepp2.text = torneop2.ToString();
             // countmatch decides who leads in the next match on the start buttons.
             gm.countmatch++;
             gm.briscola = null;
             // Play goes on while both are under finepartita, or while both have at least 11 and
             // differ by one at most: with finepartita 11, 11 to 11 and 12 to 11 continue but 13 to
             // 11 ends.
-            if ((num3 < finepartita && num4 < finepartita) || (num3 >= 11 && num4 >= 11 && Mathf.Abs(num4 - num3) <= 1))
+            if ((torneop1 < finepartita && torneop2 < finepartita) || (torneop1 >= 11 && torneop2 >= 11 && Mathf.Abs(torneop2 - torneop1) <= 1))
             {
                 gm.gameinit = false;
                 b1.SetActive(true);
@@ -151,16 +151,16 @@ public class Calcolatotale2P : MonoBehaviour
                 // Equal totals, possible only with finepartita under 11, award nothing and keep
                 // countmatch, but the snapshot is still saved.
                 b2.SetActive(true);
-                if (num3 > num4)
+                if (torneop1 > torneop2)
                 {
-                    p1.GetComponent<playerbriscola>().numeropartite++;
-                    p2.GetComponent<playerbriscola>().numeropartite++;
-                    p1.GetComponent<playerbriscola>().vinte++;
+                    p1.numeropartite++;
+                    p2.numeropartite++;
+                    p1.vinte++;
                     // Integer division splits the pot 80/20, so a pot of 100 pays 80 and 20, and a
                     // pot of 5 pays 4 and 1.
-                    p1.GetComponent<playerbriscola>().monete += gm.premiopartita * 80 / 100;
-                    p2.GetComponent<playerbriscola>().perse++;
-                    p2.GetComponent<playerbriscola>().monete += gm.premiopartita * 20 / 100;
+                    p1.monete += gm.premiopartita * 80 / 100;
+                    p2.perse++;
+                    p2.monete += gm.premiopartita * 20 / 100;
                     // The leaderboards take the local player's totals, whichever seat won.
                     SA.Common.Pattern.Singleton<GooglePlayManager>.Instance.SubmitScore("leaderboard_king_of_winning", gm.myplayer.GetComponent<playerbriscola>().vinte);
                     SA.Common.Pattern.Singleton<GooglePlayManager>.Instance.SubmitScore("leaderboard_the_richest", gm.myplayer.GetComponent<playerbriscola>().monete);
@@ -168,14 +168,14 @@ public class Calcolatotale2P : MonoBehaviour
                     // seat.
                     gm.countmatch = 0;
                 }
-                else if (num3 < num4)
+                else if (torneop1 < torneop2)
                 {
-                    p1.GetComponent<playerbriscola>().numeropartite++;
-                    p2.GetComponent<playerbriscola>().numeropartite++;
-                    p1.GetComponent<playerbriscola>().monete += gm.premiopartita * 20 / 100;
-                    p1.GetComponent<playerbriscola>().perse++;
-                    p2.GetComponent<playerbriscola>().monete += gm.premiopartita * 80 / 100;
-                    p2.GetComponent<playerbriscola>().vinte++;
+                    p1.numeropartite++;
+                    p2.numeropartite++;
+                    p1.monete += gm.premiopartita * 20 / 100;
+                    p1.perse++;
+                    p2.monete += gm.premiopartita * 80 / 100;
+                    p2.vinte++;
                     SA.Common.Pattern.Singleton<GooglePlayManager>.Instance.SubmitScore("leaderboard_king_of_the_losers", gm.myplayer.GetComponent<playerbriscola>().perse);
                     gm.countmatch = 0;
                 }

@@ -47,10 +47,7 @@ public class buttonnewgamebriscola2player : MonoBehaviour
             }
             else
             {
-                // The post-increment followed by reassignment leaves both equal to the old
-                // vincente, so 1 stays 1.
-                manager.turno = manager.vincente++;
-                manager.vincente = manager.turno;
+                manager.turno = manager.vincente;
             }
             manager.numplayer = 2;
             // Seats 0 and 2 play as types 1 and 2, and seats 1 and 3 are set to 0.

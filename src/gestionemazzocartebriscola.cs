@@ -329,11 +329,11 @@ public class gestionemazzocartebriscola : MonoBehaviour
 				cartevinte [m].GetComponent<movetotargetbriscola> ().presa = true;
 				cartevinte [m].GetComponent<movetotargetbriscola> ().target = p1.transform;
 				cartevinte [m].GetComponent<movetotargetbriscola> ().movenabled = true;
-				int g = findindexcard (cartevinte [m]);
+				int indice = findindexcard (cartevinte [m]);
 				// Captured cards are normally on the table, but the check avoids indexing with -1
 				// for a card that is not, such as the played card itself.
-				if (g != -1) {
-					bucket [findindexcard (cartevinte [m])] = null;
+				if (indice != -1) {
+					bucket [indice] = null;
 				}
 			}
 			// Sweeps are counted only when no card is left on the table after the capture.
@@ -386,14 +386,14 @@ public class gestionemazzocartebriscola : MonoBehaviour
 			bucket [findindexcard (lastdropped)] = null;
 			libero = true;
 
-			for (int z = 0; z < cartevinte.Length; z++) {
-				cartevinte [z].transform.parent = p2.transform;
-				cartevinte [z].GetComponent<movetotargetbriscola> ().presa = true;
-				cartevinte [z].GetComponent<movetotargetbriscola> ().target = p2.transform;
-				cartevinte [z].GetComponent<movetotargetbriscola> ().movenabled = true;
-				int yy = findindexcard (cartevinte [z]);
-				if (yy != -1) {
-					bucket [findindexcard (cartevinte [z])] = null;
+			for (int m = 0; m < cartevinte.Length; m++) {
+				cartevinte [m].transform.parent = p2.transform;
+				cartevinte [m].GetComponent<movetotargetbriscola> ().presa = true;
+				cartevinte [m].GetComponent<movetotargetbriscola> ().target = p2.transform;
+				cartevinte [m].GetComponent<movetotargetbriscola> ().movenabled = true;
+				int indice = findindexcard (cartevinte [m]);
+				if (indice != -1) {
+					bucket [indice] = null;
 				}
 			}
 			int bc = Counttempbucet (bucket);
@@ -456,14 +456,14 @@ public class gestionemazzocartebriscola : MonoBehaviour
 			lastdropped.GetComponent<movetotargetbriscola> ().target = p3.transform;
 			bucket [findindexcard (lastdropped)] = null;
 			libero = true;
-			for (int kappa = 0; kappa < cartevinte.Length; kappa++) {
-				cartevinte [kappa].transform.parent = p3.transform;
-				cartevinte [kappa].GetComponent<movetotargetbriscola> ().presa = true;
-				cartevinte [kappa].GetComponent<movetotargetbriscola> ().target = p3.transform;
-				cartevinte [kappa].GetComponent<movetotargetbriscola> ().movenabled = true;
-				int zk = findindexcard (cartevinte [kappa]);
-				if (zk != -1) {
-					bucket [findindexcard (cartevinte [kappa])] = null;
+			for (int m = 0; m < cartevinte.Length; m++) {
+				cartevinte [m].transform.parent = p3.transform;
+				cartevinte [m].GetComponent<movetotargetbriscola> ().presa = true;
+				cartevinte [m].GetComponent<movetotargetbriscola> ().target = p3.transform;
+				cartevinte [m].GetComponent<movetotargetbriscola> ().movenabled = true;
+				int indice = findindexcard (cartevinte [m]);
+				if (indice != -1) {
+					bucket [indice] = null;
 				}
 			}
 
@@ -518,14 +518,14 @@ public class gestionemazzocartebriscola : MonoBehaviour
 			lastdropped.GetComponent<movetotargetbriscola> ().target = p4.transform;
 			bucket [findindexcard (lastdropped)] = null;
 			libero = true;
-			for (int lambda = 0; lambda < cartevinte.Length; lambda++) {
-				cartevinte [lambda].transform.parent = p4.transform;
-				cartevinte [lambda].GetComponent<movetotargetbriscola> ().presa = true;
-				cartevinte [lambda].GetComponent<movetotargetbriscola> ().target = p4.transform;
-				cartevinte [lambda].GetComponent<movetotargetbriscola> ().movenabled = true;
-				int wt = findindexcard (cartevinte [lambda]);
-				if (wt != -1) {
-					bucket [findindexcard (cartevinte [lambda])] = null;
+			for (int m = 0; m < cartevinte.Length; m++) {
+				cartevinte [m].transform.parent = p4.transform;
+				cartevinte [m].GetComponent<movetotargetbriscola> ().presa = true;
+				cartevinte [m].GetComponent<movetotargetbriscola> ().target = p4.transform;
+				cartevinte [m].GetComponent<movetotargetbriscola> ().movenabled = true;
+				int indice = findindexcard (cartevinte [m]);
+				if (indice != -1) {
+					bucket [indice] = null;
 				}
 			}
 
@@ -697,9 +697,9 @@ public class gestionemazzocartebriscola : MonoBehaviour
 			obj2.GetComponent<movetotargetbriscola>().target = null;
 			obj1.GetComponent<movetotargetbriscola>().movenabled = false;
 			obj2.GetComponent<movetotargetbriscola>().movenabled = false;
-			string temp = obj1.name;
+			string nome = obj1.name;
 			obj1.name = obj2.name;
-			obj2.name = temp;
+			obj2.name = nome;
 		}
 	}
 
@@ -1248,7 +1248,6 @@ public class gestionemazzocartebriscola : MonoBehaviour
 		for (int i = 0; i <= 3; i++) {
 			carteuguali [i] = null;
 		}
-		int pp = indexmaxbuket ();
 		int k = 0;
 		int p = 0;
 		for (; k < bucket.Length; k++) {
@@ -1290,8 +1289,6 @@ public class gestionemazzocartebriscola : MonoBehaviour
 			//cerco le prese
 			//1) cerco coppie da presentare
 			orotrovato = 0;
-			int valuecard = lastdropped.GetComponent<carta> ().getvalore ();
-			int ppp = indexmaxbuket () - 1;
 			//il metodo della carta restituisce un intero con il suo valore
 			//con un for vedo se il valore delle carte del bucket 
 			//torna con la carta renderizzata
@@ -2282,7 +2279,6 @@ public class gestionemazzocartebriscola : MonoBehaviour
 		//converti carte in stringa e metti il carattere più basso a sx fino al max indicato
 		string str = string.Empty;
 		int k = 0;
-		int pp = 0;
 			// Reads eight slots, so tempbucet must hold at least eight entries; the ten-slot array
 			// from Start satisfies this.
 			for (; k <= 7; k++) {
@@ -2290,19 +2286,16 @@ public class gestionemazzocartebriscola : MonoBehaviour
 					// Each candidate card is encoded as one character from its code, in tempbucet
 					// order; empty slots are skipped.
 					str += (char)tempbucet [k].GetComponent<carta> ().getcode ();
-					pp++;
 				}
 			}
 		daticomb = str;
-		string str2 = daticomb;
-		char[] array = str2.ToCharArray();
 	}
 
-	public int Counttempbucet(GameObject[] tempbucet)
+	public int Counttempbucet(GameObject[] carte)
 	{
 		int counter=0;
-		for (int i = 0; i < tempbucet.Length; i++) {
-			if (tempbucet [i] != null) {
+		for (int i = 0; i < carte.Length; i++) {
+			if (carte [i] != null) {
 				counter++;
 			}
 		}

@@ -39,10 +39,10 @@ public class lanciacartabriscola : MonoBehaviour
         {
             mazzocarte.possedutep4--;
         }
-        Transform me = mazzocarte.findTarget().transform;               // Destinazione della carta sul tavolo
+        Transform dest = mazzocarte.findTarget().transform;             // Destinazione della carta sul tavolo
         movetotargetbriscola mt = carta.GetComponent<movetotargetbriscola>();
-        mt.target = me;
-        mazzocarte.bucket[System.Array.IndexOf(mazzocarte.briscolapos, me.gameObject)] = carta;
+        mt.target = dest;
+        mazzocarte.bucket[System.Array.IndexOf(mazzocarte.briscolapos, dest.gameObject)] = carta;
         mt.movenabled = true;
         mt.checkpresa = true;
         GetComponent<makerndsound>().EmitRndSound();

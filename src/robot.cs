@@ -2,11 +2,11 @@ using UnityEngine;
 
 // Questo script è assegnato al robot, il quale controlla che sia il suo turno e in caso 
 // sceglie una carta da lanciare, ragionando sul valore delle carte sul tavolo
+/// <summary>
+/// Drives computer-controlled seats 2, 3 and 4. Each frame it checks whether one of those seats
+/// has the turn and is marked playertype 2, then picks and throws one card.
+/// </summary>
 public class robot : MonoBehaviour {
-    /// <summary>
-    /// Drives computer-controlled seats 2, 3 and 4. Each frame it checks whether one of those seats
-    /// has the turn and is marked playertype 2, then picks and throws one card.
-    /// </summary>
     public RTM_Game_Example gestoremulti;
     public GameObject gestpart;
     public GameObject tempcarta2, tempcarta, tempcarta3;                // Variabili per gestire la lettura delle carte lanciate
@@ -174,13 +174,13 @@ public class robot : MonoBehaviour {
                     mazzocarte.possedutep2--;                                                   // Diminuisco di uno le carte possedute
                     // findTarget gives the free table position. Its index in briscolapos is then
                     // used as the bucket slot, so both arrays must share the same ordering.
-                    Transform me = mazzocarte.findTarget().transform;                           // Destinazione dove sarà portata la carta scelta
-                    if(me != null) 
+                    Transform dest = mazzocarte.findTarget().transform;                         // Destinazione dove sarà portata la carta scelta
+                    if(dest != null) 
                     {
-                        mazzocarte.cartep2[cartadalanciare].GetComponent<movetotargetbriscola>().target = me;  // Assegnazione della destinazione alla posizione
+                        mazzocarte.cartep2[cartadalanciare].GetComponent<movetotargetbriscola>().target = dest;  // Assegnazione della destinazione alla posizione
                     }
                     
-                    int x = System.Array.IndexOf(mazzocarte.briscolapos, me.gameObject);        // Valore di x posizione corrente in cui è stata trovata la prima cella vuota
+                    int x = System.Array.IndexOf(mazzocarte.briscolapos, dest.gameObject);      // Valore di x posizione corrente in cui è stata trovata la prima cella vuota
                     mazzocarte.bucket[x] = mazzocarte.cartep2[cartadalanciare];
                     mazzocarte.cartep2[cartadalanciare].GetComponent<movetotargetbriscola>().movenabled = true; // Attivo lo spostamento di posizione della carta
                     // Faccio iniziare il trasferimento della carta
@@ -189,7 +189,7 @@ public class robot : MonoBehaviour {
                     mazzocarte.cartep2[cartadalanciare].GetComponent<carta>().GetChild("Button-carta").GetComponent<makerndsound>().EmitRndSound();
 
                     mazzocarte.lastdropped = mazzocarte.cartep2[cartadalanciare];               // Memorizzo l'ultima carta lanciata
-                    mazzocarte.lastdropped.transform.gameObject.GetComponent<carta>().giracarta();  // Metto la carta visibile a schermo
+                    mazzocarte.lastdropped.GetComponent<carta>().giracarta();                       // Metto la carta visibile a schermo
                     // The slot is emptied last because the earlier lines still read the card
                     // through cartep2[cartadalanciare].
                     mazzocarte.cartep2[cartadalanciare] = null;                                 // Rimuovo la carta dalle mie carte
@@ -313,13 +313,13 @@ public class robot : MonoBehaviour {
                 {
                     mazzocarte.lanciate++;                                                          // Contatore delle carte lanciate
                     mazzocarte.possedutep3--;                                                       // Diminuisco di uno le carte possedute 
-                    Transform me = mazzocarte.findTarget().transform;                               // Destinazione dove sarà portata la carta scelta
-                    if(me != null) 
+                    Transform dest = mazzocarte.findTarget().transform;                             // Destinazione dove sarà portata la carta scelta
+                    if(dest != null) 
                     {
-                        mazzocarte.cartep3[cartadalanciare].GetComponent<movetotargetbriscola>().target = me;  // Assegnazione della destinazione alla posizione
+                        mazzocarte.cartep3[cartadalanciare].GetComponent<movetotargetbriscola>().target = dest;  // Assegnazione della destinazione alla posizione
                     }
                     
-                    int x = System.Array.IndexOf(mazzocarte.briscolapos, me.gameObject);      // Valore di x posizione corrente in cui è stata trovata la prima cella vuota
+                    int x = System.Array.IndexOf(mazzocarte.briscolapos, dest.gameObject);    // Valore di x posizione corrente in cui è stata trovata la prima cella vuota
                     mazzocarte.bucket[x] = mazzocarte.cartep3[cartadalanciare];
                     mazzocarte.cartep3[cartadalanciare].GetComponent<movetotargetbriscola>().movenabled = true; // Attivo lo spostamento di posizione della carta
                     // Faccio iniziare il trasferimento della carta
@@ -328,7 +328,7 @@ public class robot : MonoBehaviour {
                     mazzocarte.cartep3[cartadalanciare].GetComponent<carta>().GetChild("Button-carta").GetComponent<makerndsound>().EmitRndSound();
 
                     mazzocarte.lastdropped = mazzocarte.cartep3[cartadalanciare];                   // Memorizzo l'ultima carta lanciata
-                    mazzocarte.lastdropped.transform.gameObject.GetComponent<carta>().giracarta();  // Metto la carta visibile a schermo
+                    mazzocarte.lastdropped.GetComponent<carta>().giracarta();                       // Metto la carta visibile a schermo
                     mazzocarte.cartep3[cartadalanciare] = null;                                     // Rimuovo la carta dalle mie carte
                     lanciata = true;                                                                // Segno che il player ha lanciato
                     mazzocarte.libero = true;
@@ -448,13 +448,13 @@ public class robot : MonoBehaviour {
                 {
                     mazzocarte.lanciate++;                                                          // Contatore delle carte lanciate
                     mazzocarte.possedutep4--;                                                       // Diminuisco di uno le carte possedute
-                    Transform me = mazzocarte.findTarget().transform;                               // Destinazione dove sarà portata la carta scelta
-                    if(me != null) 
+                    Transform dest = mazzocarte.findTarget().transform;                             // Destinazione dove sarà portata la carta scelta
+                    if(dest != null) 
                     {
-                        mazzocarte.cartep4[cartadalanciare].GetComponent<movetotargetbriscola>().target = me;  // Assegnazione della destinazione alla posizione
+                        mazzocarte.cartep4[cartadalanciare].GetComponent<movetotargetbriscola>().target = dest;  // Assegnazione della destinazione alla posizione
                     }
                     
-                    int x = System.Array.IndexOf(mazzocarte.briscolapos, me.gameObject);      // Valore di x posizione corrente in cui è stata trovata la prima cella vuota
+                    int x = System.Array.IndexOf(mazzocarte.briscolapos, dest.gameObject);    // Valore di x posizione corrente in cui è stata trovata la prima cella vuota
                     mazzocarte.bucket[x] = mazzocarte.cartep4[cartadalanciare];
                     mazzocarte.cartep4[cartadalanciare].GetComponent<movetotargetbriscola>().movenabled = true; // Attivo lo spostamento di posizione della carta
                     // Faccio iniziare il trasferimento della carta
@@ -463,7 +463,7 @@ public class robot : MonoBehaviour {
                     mazzocarte.cartep4[cartadalanciare].GetComponent<carta>().GetChild("Button-carta").GetComponent<makerndsound>().EmitRndSound();
                     
                     mazzocarte.lastdropped = mazzocarte.cartep4[cartadalanciare];                   // Memorizzo l'ultima carta lanciata
-                    mazzocarte.lastdropped.transform.gameObject.GetComponent<carta>().giracarta();  // Metto la carta visibile a schermo
+                    mazzocarte.lastdropped.GetComponent<carta>().giracarta();                       // Metto la carta visibile a schermo
                     mazzocarte.cartep4[cartadalanciare] = null;                                     // Rimuovo la carta dalle mie carte
                     lanciata = true;                                                                // Segno che il player ha lanciato
                     mazzocarte.libero = true;
