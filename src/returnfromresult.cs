@@ -5,11 +5,11 @@ using UnityEngine.UI;
 // del risultato
 public class returnfromresult : MonoBehaviour 
 {
-    public playerbriscola p1;               // Player 1
     /// <summary>
     /// Slot order matters: p1 to p4 here are reset in this order, and OnClick touches all four even
     /// in a two-player match.
     /// </summary>
+    public playerbriscola p1;               // Player 1
     public playerbriscola p2;               // Player 2
     public playerbriscola p3;               // Player 3
     public playerbriscola p4;               // Player 4
