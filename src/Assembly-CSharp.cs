@@ -305,7 +305,7 @@ public class creacarte : MonoBehaviour {
 
 		this.sge.GetComponent<SavedGamesExample> ().gm = gmt;
 		this.rte.GetComponent<RTM_Game_Example> ().manager = dest;
-		this.rte.GetComponent<RTM_Game_Example> ().mazzocarte = dest.GetComponent<gestionemazzocartebriscola> ();
+		this.rte.GetComponent<RTM_Game_Example> ().mazzocarte = gmt;
 
 		this.pse.GetComponent<PlayServiceExample> ().gm = gmt;
 
